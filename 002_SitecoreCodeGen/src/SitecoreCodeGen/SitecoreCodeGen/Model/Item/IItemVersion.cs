@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+
+namespace SitecoreCodeGen.Model.Item
+{
+    public interface IItemVersion
+    {
+        int                              VersionNumber { get; }
+        IEnumerable< IItemFieldValue >   Fields        { get; }
+    }
+}
