@@ -9,7 +9,7 @@ namespace SitecoreCodeGen.Utils
     public static string ToPascalCase(this string phrase) =>
       ProcessSegmentedName(
         phrase,
-        segment => segment.IsUpper() ? segment.ToLower() : FormatFirstChar(segment, x => x.ToUpper()),
+        segment => FormatFirstChar(segment, x => x.ToUpper()),
         segment => FormatFirstChar(segment, x => x.ToUpper()));
 
     public static string ToCamelCase(this string phrase) =>
