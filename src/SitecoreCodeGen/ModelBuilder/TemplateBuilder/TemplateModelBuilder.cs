@@ -20,8 +20,7 @@ namespace SitecoreCodeGen.ModelBuilder.TemplateBuilder
 
     public IList<TemplateContainerModel> BuildModel(ICollection<ItemContainer> allItems)
     {
-      var templates = BuildTemplates(allItems);
-      return templates;
+      return BuildTemplates(allItems);
     }
 
     private IList<TemplateContainerModel> BuildTemplates(ICollection<ItemContainer> items)
@@ -55,7 +54,7 @@ namespace SitecoreCodeGen.ModelBuilder.TemplateBuilder
     {
       foreach (var templateModel in templateModels)
       {
-        var fields = items.Where(x =>  x.ItemData.Path.StartsWith(string.Format("{0}{1}", templateModel.Path.TrimEnd('/'), '/'), StringComparison.OrdinalIgnoreCase));
+        var fields = items.Where(x => x.ItemData.Path.StartsWith(string.Format("{0}{1}", templateModel.Path.TrimEnd(ItemDataExtensions.SitecorePathSeparator), ItemDataExtensions.SitecorePathSeparator), StringComparison.OrdinalIgnoreCase));
         templateModel.OwnFields = fields.Where(x => x.ItemData.TemplateId == FieldTemplateGuid)
           .Select(x => x.ItemData)
           .Select(x => new FieldModel
@@ -70,24 +69,24 @@ namespace SitecoreCodeGen.ModelBuilder.TemplateBuilder
 
     private void ExtendTemplateWithBaseTemplates(IEnumerable<TemplateModel> templates, ICollection<ItemContainer> items)
     {
-      var duplicatesRemovedTemplates = (templates as TemplateModel[] ?? templates.ToArray());
-      var templateDict = duplicatesRemovedTemplates.ToDictionary(x => x.Id, x => x);
+      var templateArray = templates as TemplateModel[] ?? templates.ToArray();
+      var templateDict = templateArray.ToDictionary(x => x.Id, x => x);
 
-      foreach (var templateModel in duplicatesRemovedTemplates)
+      foreach (var templateModel in templateArray)
       {
         var templateItem = items.FirstOrDefault(x => x.ItemData.Id == templateModel.Id);
         var baseTemplates = templateItem?.ItemData.SharedFields.FirstOrDefault(x => x.FieldId == BaseTemplateField)?.Value;
         var baseTemplateIdsArray = baseTemplates?.Split('|', '\n', '\r');
 
-        var templateIds = baseTemplateIdsArray
+        var baseTemplateIds = baseTemplateIdsArray
           ?.Select(x => x.Trim())
           .Where(x => !string.IsNullOrEmpty(x))
           .Select(Guid.Parse)
           .Where(x => x != StandardTemplateGuid)
           .ToList();
-        var standardTemplateIds = templateIds?.Where(x => templateDict.ContainsKey(x));
+        var loadedBaseTemplateIds = baseTemplateIds?.Where(x => templateDict.ContainsKey(x));
 
-        templateModel.BaseTemplates = standardTemplateIds?.Select(x => templateDict[x]).ToList();
+        templateModel.BaseTemplates = loadedBaseTemplateIds?.Select(x => templateDict[x]).ToList();
       }
     }
   }
