@@ -26,7 +26,7 @@ namespace Cake.SitecoreCodegen.ConfigLoader
       {
         var yamlConfig = deserializer.Deserialize<YamlRootConfig>(yaml);
 
-        var config = new RootConfig
+        return new RootConfig
         {
           Serialization = yamlConfig.Serialization.Select(x => BuildDirPath(filePath, x)).ToArray(),
           TemplateOptions = yamlConfig.Generation.Select(x => new SitecoreCodeGen.Model.Configuration.ProjectTemplateOptions
@@ -36,8 +36,6 @@ namespace Cake.SitecoreCodegen.ConfigLoader
             Options = x.Options
           }).ToArray()
         };
-
-        return config;
       }
       catch (Exception ex)
       {
@@ -47,20 +45,12 @@ namespace Cake.SitecoreCodegen.ConfigLoader
 
     private FilePath BuildFilePath(FilePath configFilePath, string filePathStr)
     {
-        var outputPath = FilePath.FromString(filePathStr);
-
-        var outputFile = outputPath.MakeAbsolute(configFilePath.GetDirectory());
-
-        return outputFile;
+        return FilePath.FromString(filePathStr).MakeAbsolute(configFilePath.GetDirectory());
     }
 
     private DirectoryPath BuildDirPath(FilePath configFilePath, string dirPathStr)
     {
-        var outputPath = DirectoryPath.FromString(dirPathStr);
-
-        var outputFile = outputPath.MakeAbsolute(configFilePath.GetDirectory());
-
-        return outputFile;
+        return DirectoryPath.FromString(dirPathStr).MakeAbsolute(configFilePath.GetDirectory());
     }
 
 

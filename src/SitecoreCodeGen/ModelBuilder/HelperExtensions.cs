@@ -19,8 +19,7 @@ namespace SitecoreCodeGen.ModelBuilder
       {
         if (!(arguments?.FirstOrDefault() is TArg arg))
           return;
-        var result = lambda(arg);
-        context.Write(result);
+        context.Write(lambda(arg));
       };
   }
 }

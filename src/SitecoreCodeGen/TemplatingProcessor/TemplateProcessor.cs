@@ -23,8 +23,7 @@ namespace SitecoreCodeGen.TemplatingProcessor
       var writer = new StringWriter();
 
       template.Render(containerModel, writer, null);
-      var result = writer.ToString();
-      return result;
+      return writer.ToString();
     }
   }
 }

@@ -52,8 +52,7 @@ namespace SitecoreCodeGen.Utils
       var firstLetter = formatter(str.Substring(0, 1));
       var theRest = str.Substring(1);
 
-      var result = firstLetter + theRest;
-      return result;
+      return firstLetter + theRest;
     }
   }
 }

@@ -14,8 +14,7 @@ namespace SitecoreCodeGen.FormatReader.RainbowYaml
 
     public IItemData ReadMetadata(StreamReader itemStream)
     {
-      var metadata = deserializer.Deserialize<RainbowYamlItemData>(itemStream);
-      return metadata;
+      return deserializer.Deserialize<RainbowYamlItemData>(itemStream);
     }
   }
 }
